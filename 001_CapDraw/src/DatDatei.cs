@@ -26,4 +26,9 @@ namespace CapDraw
         public bool AutoSaveOnCapture;
         public string AutoSaveDirectory;
     }
+
+    public class LayerSelectEventArgs : System.EventArgs
+    {
+        public int SelectedIndex;
+    }
 }

@@ -82,11 +82,12 @@ namespace LayerObjects
         }
     public enum  ToolType
         {
-            Rectangle =0,
-             Elipse =1,
-             Line = 2,
-            Image =4,
-             Text=8,
+            RECTANGLE =0,
+             ELLIPSE =1,
+             LINE = 2,
+            IMAGE =4,
+             TEXT=8,
+             SELECTEDIMAGE=16,
              Select=22,
              move=50,
             resize =100
