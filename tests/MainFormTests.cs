@@ -49,6 +49,11 @@ namespace CapDraw.Tests
 
                 Click(main, "captureToolStripMenuItem");
                 Assert.NotSame(image, Assert.Single(layers.LayerObject.items));
+
+                // A capture with no handler subscribed is kept and raises nothing.
+                object capture = System.Activator.CreateInstance(typeof(MainForm).Assembly.GetType("CapDraw.CaptureClass"));
+                capture.GetType().GetProperty("CaptureImage").SetValue(capture, image.bitmap);
+                Assert.Same(image.bitmap, capture.GetType().GetProperty("CaptureImage").GetValue(capture));
             }
         }
 

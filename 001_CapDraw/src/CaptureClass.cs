@@ -27,7 +27,10 @@ namespace CapDraw
             {
                 bit = value;
                 //Event
-                d(this, System.EventArgs.Empty);
+                if (d != null)
+                {
+                    d(this, System.EventArgs.Empty);
+                }
             }
         }
     }

@@ -16,7 +16,7 @@ namespace CapDraw
 
         /// <summary>
         /// Every handler is attached here, before anything can be captured or selected, because
-        /// LayersForm invokes OnSelectChanged and CaptureClass its handlers without a null check.
+        /// LayersForm invokes OnSelectChanged without a null check.
         /// The Layers window gets no Owner: it cancels its own closing, which would cancel this
         /// window's closing too.
         /// </summary>
