@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LayerObjects;
 using Xunit;
@@ -113,6 +114,13 @@ namespace CapDraw.Tests
                 Assert.Equal(9, shape.width);
                 Assert.Equal(9f, shape.pen.Width);
                 Assert.Equal(5, changed);
+
+                // The colour picker, cancelled as soon as it opens, leaves the pen's colour.
+                Timer cancel = new Timer { Interval = 200, Enabled = true };
+                cancel.Tick += (s, e) => Application.OpenForms.Cast<Form>().Single(f => f.Text == "Color").Close();
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(form, "colorBox"), new object[] { System.EventArgs.Empty });
+                cancel.Dispose();
+                Assert.Equal(Color.Red, shape.pen.Color);
 
                 list.SelectedIndex = 1;
                 changed = 0;

@@ -268,7 +268,11 @@ namespace CapDraw
         {
             if (listBox1.SelectedIndex < LayerObject.count & listBox1.SelectedIndex >= 0 && LayerObject.items[listBox1.SelectedIndex].tool != ToolType.IMAGE)
             {
-                layerColor.ShowDialog();
+                // A cancelled dialog leaves the layer's colour as it is.
+                if (layerColor.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
                 colorBox.BackColor = layerColor.Color;
                 if (LayerObject.items[listBox1.SelectedIndex].tool == ToolType.TEXT)
                 {
