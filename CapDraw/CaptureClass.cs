@@ -6,30 +6,30 @@ namespace CapDraw
     class CaptureClass
     {
         public delegate void CaptureChanged(object sender, System.EventArgs e);
-        CaptureChanged d;
+        CaptureChanged captureChanged;
         /// <summary>
-        /// Handlers are stored in d, which the CaptureImage setter invokes.
+        /// Handlers are stored in captureChanged, which the CaptureImage setter invokes.
         /// </summary>
         public event CaptureChanged OnCaptureChanged
         {
-            add { d += value; }
-            remove { d -= value; }
+            add { captureChanged += value; }
+            remove { captureChanged -= value; }
         }
-        Bitmap bit;
+        Bitmap bitmap;
 
 
         public Bitmap CaptureImage
         {
-            get { return bit; }
+            get { return bitmap; }
             // Every assignment raises OnCaptureChanged, even when the same bitmap is assigned
             // again.
             set
             {
-                bit = value;
+                bitmap = value;
                 //Event
-                if (d != null)
+                if (captureChanged != null)
                 {
-                    d(this, System.EventArgs.Empty);
+                    captureChanged(this, System.EventArgs.Empty);
                 }
             }
         }
