@@ -289,7 +289,7 @@ namespace CapDraw
             this.buttonFont.TabIndex = 14;
             this.buttonFont.Text = "Font";
             this.buttonFont.UseVisualStyleBackColor = true;
-            this.buttonFont.Click += new System.EventHandler(this.button3_Click);
+            this.buttonFont.Click += new System.EventHandler(this.buttonFont_Click);
             // 
             // contextMenuStrip2
             // 

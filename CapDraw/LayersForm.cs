@@ -407,7 +407,7 @@ namespace CapDraw
         }
         
 
-        private void button3_Click(object sender, EventArgs e)
+        private void buttonFont_Click(object sender, EventArgs e)
         {
             if (listBox1.SelectedIndex < LayerObject.count & listBox1.SelectedIndex >= 0)
             {
