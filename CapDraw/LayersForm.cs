@@ -255,7 +255,7 @@ namespace CapDraw
                 // Both the stored width and the live pen are updated, so each keeps the same
                 // value.
                 LayerObject.items[listBox1.SelectedIndex].width = (int)linenum.Value;
-                LayerObject.items[listBox1.SelectedIndex].pen.Width = (float)(int)linenum.Value;
+                LayerObject.items[listBox1.SelectedIndex].pen.Width = (int)linenum.Value;
                 if (OnObjectChanged != null)
                 {
                     OnObjectChanged(this, new EventArgs());
@@ -397,8 +397,7 @@ namespace CapDraw
         {
             if (listBox1.SelectedIndex < listBox1.Items.Count & listBox1.SelectedIndex >= 0)
             {
-                int pos = listBox1.SelectedIndex;
-                LayerObject.RemoveAt(pos);
+                LayerObject.RemoveAt(listBox1.SelectedIndex);
             }
             if (OnObjectChanged != null)
             {
